@@ -37,7 +37,7 @@ public class select : MonoBehaviour {
 			displayRect = new Rect(Mathf.Min(originalPos.x, finalPos.x), Mathf.Min(Screen.height - originalPos.y, Screen.height - finalPos.y), Mathf.Abs(originalPos.x - finalPos.x), Mathf.Abs(Screen.height - originalPos.y - (Screen.height - finalPos.y)));
 			drawRect = true;
 		}
-		else if(UnityEngine.Input.GetMouseButtonUp(0))
+		else if(Input.GetMouseButtonUp(0))
 		{
 			if(selected.Count > 0 && !Input.GetKey("left ctrl")){
 				 foreach(Transform objecT in selected)
