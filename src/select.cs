@@ -40,19 +40,19 @@ public class select : MonoBehaviour {
 		else if(Input.GetMouseButtonUp(0))
 		{
 			if(selected.Count > 0 && !Input.GetKey("left ctrl")){
-				 foreach(Transform objecT in selected)
+				 foreach(Transform troop in selected)
 				{
-					objecT.renderer.material.color = Color.blue;
+					troop.renderer.material.color = Color.blue;
 				}
 				selected.Clear();
 			}
 			
-			foreach (Transform objecT in selectables)
+			foreach (Transform troop in selectables)
 			{
-				if (selectionRect.Contains(camera.WorldToScreenPoint(objecT.position)))
+				if (selectionRect.Contains(camera.WorldToScreenPoint(troop.position)))
 				{
-					selected.Add(objecT);
-					selected.Find(bk => bk==objecT).renderer.material.color = Color.green;	
+					selected.Add(troop);
+					selected.Find(bk => bk==troop).renderer.material.color = Color.green;	
 				}
 			}
 			ray = Camera.main.ScreenPointToRay(Input.mousePosition);
@@ -62,9 +62,9 @@ public class select : MonoBehaviour {
 			{
 				//if not holding ctrl, clear selected
 				if(!Input.GetKey("left ctrl")){
-					foreach(Transform objecT in selected)
+					foreach(Transform troop in selected)
 					{
-						objecT.renderer.material.color = Color.blue;
+						troop.renderer.material.color = Color.blue;
 					}
 					selected.Clear();
 				}
