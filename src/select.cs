@@ -52,7 +52,7 @@ public class select : MonoBehaviour {
 				if (selectionRect.Contains(camera.WorldToScreenPoint(troop.position)))
 				{
 					selected.Add(troop);
-					selected.Find(bk => bk==troop).renderer.material.color = Color.green;	
+					troop.renderer.material.color = Color.green;	
 				}
 			}
 			ray = Camera.main.ScreenPointToRay(Input.mousePosition);
@@ -70,7 +70,7 @@ public class select : MonoBehaviour {
 				}
 				//add to selected
 				selected.Add(hit.transform);
-				selected.Find(bk => bk==hit.transform).renderer.material.color = Color.green;
+				hit.transform.renderer.material.color = Color.green;
 			}
 			drawRect = false;
 		} 
